@@ -149,11 +149,16 @@ namespace drateRix
 
             foreach (Process proc in processes)
             {
-                if (proc.ProcessName + ".exe" == strListItemName &&
-                    proc.Id == iListItemPID)
+                // A process that ended after the snapshot has no name to read and counts as ended.
+                try
                 {
-                    return proc;
+                    if (proc.ProcessName + ".exe" == strListItemName &&
+                        proc.Id == iListItemPID)
+                    {
+                        return proc;
+                    }
                 }
+                catch (InvalidOperationException) { }
             }
 
             return null;
@@ -195,7 +200,12 @@ namespace drateRix
 
             // IsItemInProcList compares against this same "name.exe" form, so the two must change
             // together.
-            arrStr[0] = proc.ProcessName + ".exe";
+            // A process that ended after the snapshot has no name to read and is skipped.
+            try
+            {
+                arrStr[0] = proc.ProcessName + ".exe";
+            }
+            catch (InvalidOperationException) { return; }
             arrStr[1] = proc.Id.ToString();
 
             lv = new ListViewItem(arrStr);

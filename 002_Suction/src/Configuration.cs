@@ -165,10 +165,10 @@ namespace Suction
         {
             try
             {
-                // This relative path resolves against the current working directory, not the
-                // program's folder.
-                if(File.Exists("Suction_Log.txt"))
-                    File.Delete("Suction_Log.txt");
+                // The log lies beside the executable, where MainForm.writeLogs writes it.
+                string logFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location.ToString()) + "\\Suction_Log.txt";
+                if(File.Exists(logFile))
+                    File.Delete(logFile);
             }
             catch (Exception ex)
             {

@@ -343,7 +343,8 @@ namespace Suction.cs
                                         continue;
                                     }
                                     fileHash.Add(srcHash, "");
-                                    fileHash.Add(dstHash, "");
+                                    // Another clash with the same target has stored its hash already.
+                                    fileHash[dstHash] = "";
                                 }
                             }
 
@@ -970,7 +971,8 @@ namespace Suction.cs
             tmpLog.AppendLine();
 
             // Releases the Shell COM object once the recycle bin is no longer needed.
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(shell); //garbage disposal
+            if (System.Runtime.InteropServices.Marshal.IsComObject(shell))
+                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(shell); //garbage disposal
             //reverse file moves
             sessionInfo = undoDocument.GetElementsByTagName("filemove");
             foreach (System.Xml.XmlNode fm in sessionInfo)
