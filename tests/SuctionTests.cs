@@ -124,6 +124,36 @@ namespace Tests
         }
 
         [Fact]
+        public void OpenFolderSuctionsTheChosenFolder()
+        {
+            Tree("a/one.txt");
+            Ui.Run(() =>
+            {
+                MainForm f = Start();
+                Ui.Get<FolderBrowserDialog>(f, "fbDialog").SelectedPath = root;
+                Ui.Answer("OK");
+                Ui.Get<ToolStripButton>(f, "tsbOpenFolder").PerformClick();
+                Assert.True(Ui.Pump(() => Ui.Get<int>(f, "dirCount") == 0));
+                f.Dispose();
+            });
+            Assert.Equal(new[] { "one.txt" }, Files());
+        }
+
+        [Fact]
+        public void ExitWhenFinishedEndsTheProgramAfterTheSuction()
+        {
+            S.autoExit = true;
+            Tree("a/one.txt");
+            Ui.Run(() =>
+            {
+                MainForm f = Start();
+                Drop(f, root);
+                Assert.True(Ui.Pump(() => !f.Visible));
+            });
+            Assert.Equal(new[] { "one.txt" }, Files());
+        }
+
+        [Fact]
         public void CommandLineSuctionsTheFolderItNames()
         {
             Tree("a/one.txt", "a/b/two.txt");
