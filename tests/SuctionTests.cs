@@ -82,12 +82,32 @@ namespace Tests
             Assert.True(Ui.Pump(() => Ui.Get<int>(f, "dirCount") == 0), "the suction did not finish");
         }
 
+        /// <summary>Drops the root folder on a newly started window and returns what the window then shows.</summary>
+        string DropRoot()
+        {
+            string lastJob = null;
+            Ui.Run(() =>
+            {
+                MainForm f = Start();
+                Drop(f, root);
+                lastJob = Ui.Get<Label>(f, "lblLastJob").Text;
+                f.Dispose();
+            });
+            return lastJob;
+        }
+
+        /// <summary>Starts Suction.exe as a user does, with the arguments given.</summary>
+        static Process StartSuction(string arguments)
+        {
+            return Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(ExeDir, "Suction.exe") + "\"" + arguments) { UseShellExecute = false });
+        }
+
         [Fact]
         public void StartShowsTheDropPromptAndTheFirstStartUpgradesAndSavesTheSettings()
         {
             string settings = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Suction");
             DateTime started = DateTime.Now.AddSeconds(-1);
-            Process suction = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(ExeDir, "Suction.exe") + "\"") { UseShellExecute = false });
+            Process suction = StartSuction("");
             try
             {
                 Assert.True(Ui.Pump(() => Directory.Exists(settings) && Directory.GetFiles(settings, "user.config", SearchOption.AllDirectories).Any(c => File.GetLastWriteTime(c) >= started)), "the start saved no settings");
@@ -111,13 +131,7 @@ namespace Tests
         public void DropMovesEveryNestedFileUpAndRemovesTheSubfolders()
         {
             Tree("a/one.txt", "a/b/two.txt", "c/one.txt");
-            Ui.Run(() =>
-            {
-                MainForm f = Start();
-                Drop(f, root);
-                Assert.Equal("Suctioned 3 files", Ui.Get<Label>(f, "lblLastJob").Text);
-                f.Dispose();
-            });
+            Assert.Equal("Suctioned 3 files", DropRoot());
             Assert.Equal(new[] { "one (1).txt", "one.txt", "two.txt" }, Files());
             Assert.Empty(Directory.GetDirectories(root));
             Assert.Equal(new[] { "a/one.txt", "c/one.txt" }, new[] { "one.txt", "one (1).txt" }.Select(n => File.ReadAllText(Path.Combine(root, n))).OrderBy(c => c));
@@ -157,7 +171,7 @@ namespace Tests
         public void CommandLineSuctionsTheFolderItNames()
         {
             Tree("a/one.txt", "a/b/two.txt");
-            Process suction = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(ExeDir, "Suction.exe") + "\" \"" + root + "\" \"*\"") { UseShellExecute = false });
+            Process suction = StartSuction(" \"" + root + "\" \"*\"");
             try
             {
                 Assert.True(Ui.Pump(() => Files().SequenceEqual(new[] { "one.txt", "two.txt" }), 30000), string.Join(", ", Files()));
@@ -182,12 +196,7 @@ namespace Tests
             S.renUseNumbers = !useText;
             S.renText = "in %DIR%";
             Tree("x.txt", "p/x.txt", "q/x.txt", "r/q/x.txt");
-            Ui.Run(() =>
-            {
-                MainForm f = Start();
-                Drop(f, root);
-                f.Dispose();
-            });
+            DropRoot();
             Assert.Equal(expected, Files());
         }
 
@@ -197,13 +206,7 @@ namespace Tests
             S.checkDupes = true;
             Tree("a/photo.jpg", "b/photo.jpg", "c/photo.jpg");
             File.Copy(Path.Combine(root, "b/photo.jpg"), Path.Combine(Directory.CreateDirectory(Path.Combine(root, "d")).FullName, "photo.jpg"));
-            Ui.Run(() =>
-            {
-                MainForm f = Start();
-                Drop(f, root);
-                Assert.Equal("Suctioned 3 files", Ui.Get<Label>(f, "lblLastJob").Text);
-                f.Dispose();
-            });
+            Assert.Equal("Suctioned 3 files", DropRoot());
             Assert.Equal(new[] { "photo (1).jpg", "photo (2).jpg", "photo.jpg" }, Files());
             Assert.Equal(new[] { "a/photo.jpg", "b/photo.jpg", "c/photo.jpg" }, Files().Select(n => File.ReadAllText(Path.Combine(root, n))).OrderBy(c => c));
         }
@@ -214,12 +217,7 @@ namespace Tests
             S.enableSorting = true;
             Tree("a/pic.jpg", "a/song.mp3", "b/film.avi", "b/c/notes.txt", "b/other.xyz");
             Directory.CreateDirectory(Path.Combine(root, "Music"));
-            Ui.Run(() =>
-            {
-                MainForm f = Start();
-                Drop(f, root);
-                f.Dispose();
-            });
+            DropRoot();
             Assert.Equal(new[] { "Images/pic.jpg", "Misc/notes.txt", "Movies/film.avi", "Music/song.mp3", "other.xyz" }, Files());
             Assert.Equal(new[] { "Images", "Misc", "Movies", "Music" }, Directory.GetDirectories(root).Select(Path.GetFileName).OrderBy(d => d));
         }
@@ -233,16 +231,13 @@ namespace Tests
             S.logErrors = true;
             Tree("a/one.txt");
             string cwd = Environment.CurrentDirectory;
+            DropRoot();
+            string text = File.ReadAllText(log);
+            Assert.Contains("Moving \"" + Path.Combine(root, "a/one.txt") + "\" ==> \"" + Path.Combine(root, "one.txt") + "\"", text);
+            Assert.Contains("Suctioned 1 files", text);
+            Assert.Contains("0 Errors", text);
             Ui.Run(() =>
             {
-                MainForm f = Start();
-                Drop(f, root);
-                f.Dispose();
-                string text = File.ReadAllText(log);
-                Assert.Contains("Moving \"" + Path.Combine(root, "a/one.txt") + "\" ==> \"" + Path.Combine(root, "one.txt") + "\"", text);
-                Assert.Contains("Suctioned 1 files", text);
-                Assert.Contains("0 Errors", text);
-
                 Environment.CurrentDirectory = root;
                 Configuration conf = new Configuration();
                 conf.Show();
