@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -74,22 +75,22 @@ namespace Tests
             return f;
         }
 
-        /// <summary>Drops the folder on the window and waits for its suction to finish.</summary>
-        static void Drop(MainForm f, string dir)
+        /// <summary>Drops the folders on the window and waits for their suction to finish.</summary>
+        static void Drop(MainForm f, params string[] dirs)
         {
-            DataObject data = new DataObject(DataFormats.FileDrop, new[] { dir });
+            DataObject data = new DataObject(DataFormats.FileDrop, dirs);
             Ui.Call(f, "MainForm_DragDrop", f, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             Assert.True(Ui.Pump(() => Ui.Get<int>(f, "dirCount") == 0), "the suction did not finish");
         }
 
-        /// <summary>Drops the root folder on a newly started window and returns what the window then shows.</summary>
-        string DropRoot()
+        /// <summary>Drops the folders on a newly started window and returns what the window then shows.</summary>
+        static string DropOnNewWindow(params string[] dirs)
         {
             string lastJob = null;
             Ui.Run(() =>
             {
                 MainForm f = Start();
-                Drop(f, root);
+                Drop(f, dirs);
                 lastJob = Ui.Get<Label>(f, "lblLastJob").Text;
                 f.Dispose();
             });
@@ -131,10 +132,28 @@ namespace Tests
         public void DropMovesEveryNestedFileUpAndRemovesTheSubfolders()
         {
             Tree("a/one.txt", "a/b/two.txt", "c/one.txt");
-            Assert.Equal("Suctioned 3 files", DropRoot());
+            Assert.Equal("Suctioned 3 files", DropOnNewWindow(root));
             Assert.Equal(new[] { "one (1).txt", "one.txt", "two.txt" }, Files());
             Assert.Empty(Directory.GetDirectories(root));
             Assert.Equal(new[] { "a/one.txt", "c/one.txt" }, new[] { "one.txt", "one (1).txt" }.Select(n => File.ReadAllText(Path.Combine(root, n))).OrderBy(c => c));
+
+            // Its new name is taken, so the file can't move: its folder is kept with it.
+            Tree("d/one.txt");
+            Assert.Equal("Suctioned 0 files", DropOnNewWindow(root));
+            Assert.Equal("d/one.txt", File.ReadAllText(Path.Combine(root, "d/one.txt")));
+        }
+
+        [Fact]
+        public void SeveralFoldersDroppedAtOnceAreEachSuctionedLoggedAndCountedOnce()
+        {
+            S.enableUndo = true;
+            S.logMoves = true;
+            File.Delete(Path.Combine(ExeDir, "Suction_Log.txt"));
+            string[] dirs = Enumerable.Range(0, 4).Select(d => Path.Combine(root, "d" + d)).ToArray();
+            Tree(dirs.SelectMany(d => Enumerable.Range(0, 200).Select(i => d + "/s/" + i + ".txt")).ToArray());
+            Assert.Equal("Suctioned 800 files", DropOnNewWindow(dirs));
+            Assert.Equal(800, Regex.Matches(File.ReadAllText(Path.Combine(ExeDir, "Suction_Log.txt")), "Moving ").Count);
+            Assert.Equal(800, Regex.Matches(File.ReadAllText(Path.Combine(ExeDir, "Suction_Undo_Log.xml")), "<filemove>").Count);
         }
 
         [Fact]
@@ -196,7 +215,7 @@ namespace Tests
             S.renUseNumbers = !useText;
             S.renText = "in %DIR%";
             Tree("x.txt", "p/x.txt", "q/x.txt", "r/q/x.txt");
-            DropRoot();
+            DropOnNewWindow(root);
             Assert.Equal(expected, Files());
         }
 
@@ -206,19 +225,22 @@ namespace Tests
             S.checkDupes = true;
             Tree("a/photo.jpg", "b/photo.jpg", "c/photo.jpg");
             File.Copy(Path.Combine(root, "b/photo.jpg"), Path.Combine(Directory.CreateDirectory(Path.Combine(root, "d")).FullName, "photo.jpg"));
-            Assert.Equal("Suctioned 3 files", DropRoot());
-            Assert.Equal(new[] { "photo (1).jpg", "photo (2).jpg", "photo.jpg" }, Files());
-            Assert.Equal(new[] { "a/photo.jpg", "b/photo.jpg", "c/photo.jpg" }, Files().Select(n => File.ReadAllText(Path.Combine(root, n))).OrderBy(c => c));
+            // The same size and the same first 512 bytes, but not the same file.
+            foreach (string d in new[] { "e", "f" })
+                File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(root, d)).FullName, "big.bin"), new string('x', 600) + d);
+            Assert.Equal("Suctioned 5 files", DropOnNewWindow(root));
+            Assert.Equal(new[] { "big (1).bin", "big.bin", "photo (1).jpg", "photo (2).jpg", "photo.jpg" }, Files());
+            Assert.Equal(new[] { "a/photo.jpg", "b/photo.jpg", "c/photo.jpg" }, Files().Where(n => n.EndsWith(".jpg")).Select(n => File.ReadAllText(Path.Combine(root, n))).OrderBy(c => c));
         }
 
         [Fact]
         public void SortingPutsFilesIntoFoldersByExtensionAndKeepsThoseFolders()
         {
             S.enableSorting = true;
-            Tree("a/pic.jpg", "a/song.mp3", "b/film.avi", "b/c/notes.txt", "b/other.xyz");
-            Directory.CreateDirectory(Path.Combine(root, "Music"));
-            DropRoot();
-            Assert.Equal(new[] { "Images/pic.jpg", "Misc/notes.txt", "Movies/film.avi", "Music/song.mp3", "other.xyz" }, Files());
+            S.imagesExtList += ",jpg";
+            Tree("a/pic.jpg", "a/song.mp3", "b/film.avi", "b/c/notes.txt", "b/other.xyz", "c/pic.jpg", "Music/old.mp3");
+            DropOnNewWindow(root);
+            Assert.Equal(new[] { "Images/pic (1).jpg", "Images/pic.jpg", "Misc/notes.txt", "Movies/film.avi", "Music/old.mp3", "Music/song.mp3", "other.xyz" }, Files());
             Assert.Equal(new[] { "Images", "Misc", "Movies", "Music" }, Directory.GetDirectories(root).Select(Path.GetFileName).OrderBy(d => d));
         }
 
@@ -231,9 +253,19 @@ namespace Tests
             S.logErrors = true;
             Tree("a/one.txt");
             string cwd = Environment.CurrentDirectory;
-            DropRoot();
+            Ui.Run(() =>
+            {
+                MainForm f = Start();
+                Drop(f, root);
+                Tree("b/two.txt");
+                Drop(f, root);
+                f.Dispose();
+            });
             string text = File.ReadAllText(log);
-            Assert.Contains("Moving \"" + Path.Combine(root, "a/one.txt") + "\" ==> \"" + Path.Combine(root, "one.txt") + "\"", text);
+            string moved = "Moving \"" + Path.Combine(root, "a/one.txt") + "\" ==> \"" + Path.Combine(root, "one.txt") + "\"";
+            Assert.Equal(text.IndexOf(moved), text.LastIndexOf(moved));
+            Assert.Contains(moved, text);
+            Assert.Contains("Moving \"" + Path.Combine(root, "b/two.txt"), text);
             Assert.Contains("Suctioned 1 files", text);
             Assert.Contains("0 Errors", text);
             Ui.Run(() =>
@@ -374,7 +406,6 @@ namespace Tests
         [Fact]
         public void UndoMovesEveryFileBackAndDeletesTheSortFolders()
         {
-            S.enableUndo = true;
             S.enableSorting = true;
             S.removeDirs = false;
             Tree("a/x.jpg", "b/x.jpg", "a/c/notes.txt", "b/other.xyz");
@@ -382,6 +413,10 @@ namespace Tests
             Ui.Run(() =>
             {
                 MainForm f = Start();
+                // Undo turned on in the configuration after the start.
+                S.enableUndo = true;
+                Ui.Answer("OK");
+                Ui.Get<ToolStripButton>(f, "btnConfig").PerformClick();
                 Drop(f, root);
                 Assert.NotEqual(before, Files());
                 List<string> boxes = Ui.Answer("Yes", "No");

@@ -123,13 +123,15 @@ namespace Suction
                          // arguments.
                          string cmd = "\"" + Assembly.GetExecutingAssembly().Location.ToString() + "\" \"%1\" \"%*\"";
                          foo = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell", true);
-                         foo.CreateSubKey("Suction\\command");
+                         foo.CreateSubKey("Suction\\command").Close();
+                         RegistryKey shell = foo;
                          foo = foo.OpenSubKey("Suction\\command", true);
+                         shell.Close();
                          // A null name sets the key's default value, which is the command the
                          // shell runs.
                          foo.SetValue(null, cmd, Microsoft.Win32.RegistryValueKind.String);
-                         foo.Close();
                      }
+                     foo.Close();
                 }
                 catch(Exception ex)
                 {
@@ -143,6 +145,7 @@ namespace Suction
                     RegistryKey foo = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell\Suction", true);
                     if (foo != null)
                     {
+                        foo.Close();
                         foo = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell", true);
                         // Removes the Suction key together with its command subkey.
                         foo.DeleteSubKeyTree("Suction");

@@ -26,18 +26,22 @@ namespace Suction.cs
         private StringBuilder sb = new StringBuilder();
         private StringBuilder sbErr = new StringBuilder();
 
-        private List<string> suctionedDirs, fileMoves, dirRemovals, dirCreations, skipDirs;
+        private List<string> suctionedDirs = new List<string>(), fileMoves = new List<string>(),
+            dirRemovals = new List<string>(), dirCreations = new List<string>(), skipDirs;
         private string renameText;
         private DateTime dt;
 
         private delegate void flipTextDelegate();
         private delegate void doExitDelegate();
 
+        //dropped folders take turns, as they share the counters, logs and undo lists above
+        private readonly object suctionLock = new object();
+
         /// <summary>
         /// Maps ".ext" to a sort folder name (Images, Music, Movies, Misc). The values must match
         /// the names in dirStructure in suctionDirectory.
         /// </summary>
-        private Hashtable extSort = new Hashtable();
+        private Hashtable extSort = new Hashtable(StringComparer.OrdinalIgnoreCase);
 
         #region Basic Suction functions
         //constructor
@@ -69,25 +73,25 @@ namespace Suction.cs
             if (doSort) {
 
                 string imageExts = Properties.Settings.Default.imagesExtList;
-                // Hashtable.Add throws on a key already present, so an extension listed twice, or
-                // in two lists, raises an exception here. An empty list adds the key "." alone.
+                // An extension listed twice, or in two lists, goes to the list read last. An empty
+                // list adds the key "." alone.
                 foreach (string el in imageExts.Split(new char[] { ',' })) {
-                    extSort.Add("." + el.Trim(), "Images");
+                    extSort["." + el.Trim()] = "Images";
                 }
 
                 string musicExts = Properties.Settings.Default.musicExtList;
                 foreach (string el in musicExts.Split(new char[] { ',' })) {
-                    extSort.Add("." + el.Trim(), "Music");
+                    extSort["." + el.Trim()] = "Music";
                 }
 
                 string movieExts = Properties.Settings.Default.moviesExtList;
                 foreach (string el in movieExts.Split(new char[] { ',' })) {
-                    extSort.Add("." + el.Trim(), "Movies");
+                    extSort["." + el.Trim()] = "Movies";
                 }
 
                 string miscExts = Properties.Settings.Default.miscExtList;
                 foreach (string el in miscExts.Split(new char[] { ',' })) {
-                    extSort.Add("." + el.Trim(), "Misc");
+                    extSort["." + el.Trim()] = "Misc";
                 }
 
             }
@@ -155,9 +159,9 @@ namespace Suction.cs
 
         private void prepSuction(string[] dirList)
         {
-            // dirCount starts at the number of dropped paths, and each suctionDirectory run takes
-            // one off. autoExit fires only when it reaches zero.
-            dirCount = dirList.Length;
+            // dirCount counts the dropped folders, and each suctionDirectory run takes one off.
+            // autoExit fires only when it reaches zero.
+            dirCount = 0;
             fileCount = 0;
             if (doSort) {
                 skipDirs.Clear();
@@ -175,7 +179,8 @@ namespace Suction.cs
 
 
             // Each folder gets its own thread, and all of them share this form's counters, string
-            // builders and undo lists. Dropped files fail Directory.Exists and are ignored.
+            // builders and undo lists, so suctionDirectory runs them one at a time. Dropped files
+            // fail Directory.Exists and are ignored.
             foreach (string dir in dirList)
             {
                 if (Directory.Exists(Path.Combine(@"\\?",dir)))
@@ -183,6 +188,7 @@ namespace Suction.cs
                     //add the dir being suctioned to the undo log
                     if (logUndo)
                         suctionedDirs.Add(Path.Combine(@"\\?", dir));
+                    dirCount++;
                     if (verbose)
                         vsb.AppendLine("+Directory to Suction:\t " + Path.Combine(@"\\?", dir));
                     ParameterizedThreadStart pThread = new ParameterizedThreadStart(suctionDirectory);
@@ -198,336 +204,345 @@ namespace Suction.cs
 
         private void suctionDirectory(object obj)
         {
-            if (verbose)
-                vsb.AppendLine("++In SuctionDirectory() - Param:\t" + (string)obj);
-            
-            // Controls may only be touched on the UI thread, so this worker uses Invoke. flipText
-            // toggles on the current label text, so each run calls it once at the start and once
-            // at the end.
-            lblStatus.Invoke(new flipTextDelegate(flipText));
-
-            //this way the checkbox does not need to be hit if the user does not want to
-            checkDupes = Properties.Settings.Default.checkDupes;
-
-            string dir = (string)obj;
-
-            // Only top-level subfolders are listed, and the listing happens before the sort
-            // folders below are created, so folders made in this run are never scanned. Files
-            // lying directly in dir are left where they are.
-            string[] subDirs = Directory.GetDirectories(dir, "*", System.IO.SearchOption.TopDirectoryOnly);
-            Hashtable dupeFiles = new Hashtable(); //stores the files that have already been suctioned
-            Hashtable fileHash = new Hashtable(); //stores the hash of the file
-
-            //file sorting preprocessing
-            if (doSort) {
-
-                string[] dirStructure = { "Music", "Images", "Movies", "Misc" };
-                for (int i = 0; i < dirStructure.Length; i++) {
-
-                    string tmpDir = dirStructure[i];
-                    string tmpPath = Path.Combine(dir, tmpDir);
-
-                    // skipDirs keeps the sort folders out of the removal step at the end. It is
-                    // shared by every running folder and cleared at the start of each drop.
-                    skipDirs.Add(tmpPath);
-
-                    try {
-                        if (!Directory.Exists(tmpPath)) {
-                            Directory.CreateDirectory(tmpPath);
-                            if (logUndo) {
-                                dirCreations.Add(tmpPath);
-                            }
-                            if (verbose) {
-                                vsb.AppendLine("--Created sorting directory:\t" + tmpPath);
-                            }
-                        }
-                    }
-                    catch (Exception ex) {
-                        sbErr.AppendLine("Could not create directories for sorting. Error: " + ex.Message);
-                        if (verbose) {
-                            vsb.AppendLine("Could not create directories for sorting. Error: " + ex.Message);
-                        }
-                        //stop sorting if the permissions issue is encountered
-                        doSort = false;
-                    }
-                }
-            }
-
-            //go through all the files in all the subdirectories (This allows us to do our file renames
-            //without worrying they'll be repeated - it will prepend a number)
-            //This heavy for loop is to go through every file - this is why it takes time for a suction to occur.
-            foreach (string subDir in subDirs)
+            lock (suctionLock)
             {
                 if (verbose)
-                    vsb.AppendLine("+++Found Subfolder:\t" + subDir);
-                foreach (string file in Directory.GetFiles(subDir, "*", System.IO.SearchOption.AllDirectories))
-                {                    
-                    // .NET doesn't like folder names with periods at the end, so I had to use the path cludge - this will cause issues if both (like folder test, file test.txt) reside
-                    //in the same directory.
+                    vsb.AppendLine("++In SuctionDirectory() - Param:\t" + (string)obj);
+            
+                // Controls may only be touched on the UI thread, so this worker uses Invoke. flipText
+                // toggles on the current label text, so each run calls it once at the start and once
+                // at the end.
+                lblStatus.Invoke(new flipTextDelegate(flipText));
+
+                //this way the checkbox does not need to be hit if the user does not want to
+                checkDupes = Properties.Settings.Default.checkDupes;
+
+                string dir = (string)obj;
+
+                // Only top-level subfolders are listed, and the listing happens before the sort
+                // folders below are created, so folders made in this run are never scanned. Files
+                // lying directly in dir are left where they are.
+                string[] subDirs = Directory.GetDirectories(dir, "*", System.IO.SearchOption.TopDirectoryOnly);
+                Hashtable dupeFiles = new Hashtable(); //stores the files that have already been suctioned
+                Hashtable fileHash = new Hashtable(); //stores the hash of the file
+                List<string> keepDirs = new List<string>(); //subfolders holding a file that could not be moved
+
+                //file sorting preprocessing
+                if (doSort) {
+
+                    string[] dirStructure = { "Music", "Images", "Movies", "Misc" };
+                    for (int i = 0; i < dirStructure.Length; i++) {
+
+                        string tmpDir = dirStructure[i];
+                        string tmpPath = Path.Combine(dir, tmpDir);
+
+                        // skipDirs keeps the sort folders out of the removal step at the end. It is
+                        // shared by every running folder and cleared at the start of each drop.
+                        skipDirs.Add(tmpPath);
+
+                        try {
+                            if (!Directory.Exists(tmpPath)) {
+                                Directory.CreateDirectory(tmpPath);
+                                if (logUndo) {
+                                    dirCreations.Add(tmpPath);
+                                }
+                                if (verbose) {
+                                    vsb.AppendLine("--Created sorting directory:\t" + tmpPath);
+                                }
+                            }
+                        }
+                        catch (Exception ex) {
+                            sbErr.AppendLine("Could not create directories for sorting. Error: " + ex.Message);
+                            if (verbose) {
+                                vsb.AppendLine("Could not create directories for sorting. Error: " + ex.Message);
+                            }
+                            //stop sorting if the permissions issue is encountered
+                            doSort = false;
+                        }
+                    }
+                }
+
+                //go through all the files in all the subdirectories (This allows us to do our file renames
+                //without worrying they'll be repeated - it will prepend a number)
+                //This heavy for loop is to go through every file - this is why it takes time for a suction to occur.
+                foreach (string subDir in subDirs)
+                {
                     if (verbose)
-                        vsb.AppendLine("+++++File to Suction:\t" + file);
+                        vsb.AppendLine("+++Found Subfolder:\t" + subDir);
+                    foreach (string file in Directory.GetFiles(subDir, "*", System.IO.SearchOption.AllDirectories))
+                    {                    
+                        // .NET doesn't like folder names with periods at the end, so I had to use the path cludge - this will cause issues if both (like folder test, file test.txt) reside
+                        //in the same directory.
+                        if (verbose)
+                            vsb.AppendLine("+++++File to Suction:\t" + file);
 
-                    string dstFile;
+                        string dstFile;
 
-                    //file sorting
-                    if (doSort) {
-                        string extension = Path.GetExtension(Path.Combine(@"\\?", file)).ToLower();
+                        //file sorting
+                        if (doSort) {
+                            string extension = Path.GetExtension(Path.Combine(@"\\?", file)).ToLower();
 
-                        // Keys in extSort are stored as written in the settings while this lookup
-                        // lowercases the extension, so only lowercase entries in the extension
-                        // lists ever match.
-                        if (extSort.Contains(extension)) {
-                            dstFile = Path.Combine(Path.Combine(dir, (string)extSort[extension]), Path.GetFileName(Path.Combine(@"\\?", file)));
+                            // extSort ignores case, so "JPG" in a list matches .jpg files too.
+                            if (extSort.Contains(extension)) {
+                                dstFile = Path.Combine(Path.Combine(dir, (string)extSort[extension]), Path.GetFileName(Path.Combine(@"\\?", file)));
+                            }
+
+                            else {
+                                dstFile = Path.Combine(dir, Path.GetFileName(Path.Combine(@"\\?", file)));
+                            }
+                                    
                         }
 
                         else {
                             dstFile = Path.Combine(dir, Path.GetFileName(Path.Combine(@"\\?", file)));
                         }
-                                    
-                    }
 
-                    else {
-                        dstFile = Path.Combine(dir, Path.GetFileName(Path.Combine(@"\\?", file)));
-                    }
+                        if (verbose)
+                            vsb.AppendLine("++++++Destination file: \t" + dstFile);
 
-                    if (verbose)
-                        vsb.AppendLine("++++++Destination file: \t" + dstFile);
+                        // A file already in its sort folder, from an earlier suction, stays as it is.
+                        if (dstFile == file)
+                            continue;
 
-                    if (Properties.Settings.Default.logMoves)
-                        sb.Append("Moving \"" + file + "\" ==> \"" + dstFile + "\"\n");
+                        if (Properties.Settings.Default.logMoves)
+                            sb.Append("Moving \"" + file + "\" ==> \"" + dstFile + "\"\n");
 
-                    //if the file already exists to the directory, rename it
-                    if ((File.Exists(dstFile)) || (Directory.Exists(dstFile)))
-                    {
-                        if (checkDupes)
+                        //if the file already exists to the directory, rename it
+                        if ((File.Exists(dstFile)) || (Directory.Exists(dstFile)))
                         {
-                            byte[] srcByte = getFileBytes(Path.Combine(@"\\?", file)); //if this becomes an issue I can just get it once, and add it to the dupeFiles hash, but memory usage will become too high
-
-                            if (verbose)
-                                vsb.AppendLine("-------MD5 Hashing src:\t " + Path.Combine(@"\\?", file));
-
-                            // Empty files, one-byte files and files that could not be read all
-                            // come back as a single-element array. This check sends them straight
-                            // to renaming with no hash comparison.
-                            if (srcByte.Length > 1)
+                            if (checkDupes)
                             {
-                                string srcHash = md5Hash(srcByte);
-                                // fileHash holds every hash compared so far for this folder. A
-                                // source matching any of them is not moved and stays in its
-                                // subfolder, which is then removed with the subfolder when
-                                // removeDirs is set.
-                                if (fileHash.Contains(srcHash))
-                                {
-                                    if (Properties.Settings.Default.logMoves)
-                                        sb.Append("\tFile already exists - Skipping (Hash Match)\n");
-                                    continue;
-                                }
+                                byte[] srcByte = getFileBytes(Path.Combine(@"\\?", file)); //if this becomes an issue I can just get it once, and add it to the dupeFiles hash, but memory usage will become too high
 
-                                // A folder with the target name cannot be hashed, so that clash
-                                // falls through to renaming.
-                                if (!Directory.Exists(dstFile))
+                                if (verbose)
+                                    vsb.AppendLine("-------MD5 Hashing src:\t " + Path.Combine(@"\\?", file));
+
+                                // Empty files, one-byte files and files that could not be read all
+                                // come back as a single-element array. This check sends them straight
+                                // to renaming with no hash comparison.
+                                if (srcByte.Length > 1)
                                 {
-                                    byte[] dstByte = getFileBytes(dstFile);
-                                    if (verbose)
-                                        vsb.AppendLine("-------MD5 Hashing dest:\t" + dstFile);
-                                    string dstHash = md5Hash(dstByte);
-                                    if (srcHash == dstHash)
+                                    string srcHash = md5Hash(srcByte);
+                                    // fileHash holds every hash compared so far for this folder. A
+                                    // source matching any of them is not moved and stays in its
+                                    // subfolder, which is then removed with the subfolder when
+                                    // removeDirs is set.
+                                    if (fileHash.Contains(srcHash))
                                     {
-                                        // Storing the matched hash lets later copies with the same
-                                        // content be skipped without reading the target again.
-                                        fileHash.Add(dstHash, "");
                                         if (Properties.Settings.Default.logMoves)
                                             sb.Append("\tFile already exists - Skipping (Hash Match)\n");
-                                        if (verbose)
-                                            vsb.AppendLine("--------File already exists. skipping(Hash Match)");
                                         continue;
                                     }
-                                    fileHash.Add(srcHash, "");
-                                    // Another clash with the same target has stored its hash already.
-                                    fileHash[dstHash] = "";
-                                }
-                            }
 
-                        }
-                        //rename logic here
-                        string newFilePath = "";
+                                    // A folder with the target name cannot be hashed, so that clash
+                                    // falls through to renaming.
+                                    if (!Directory.Exists(dstFile))
+                                    {
+                                        byte[] dstByte = getFileBytes(dstFile);
+                                        if (verbose)
+                                            vsb.AppendLine("-------MD5 Hashing dest:\t" + dstFile);
+                                        string dstHash = md5Hash(dstByte);
+                                        if (srcHash == dstHash)
+                                        {
+                                            // Storing the matched hash lets later copies with the same
+                                            // content be skipped without reading the target again.
+                                            fileHash.Add(dstHash, "");
+                                            if (Properties.Settings.Default.logMoves)
+                                                sb.Append("\tFile already exists - Skipping (Hash Match)\n");
+                                            if (verbose)
+                                                vsb.AppendLine("--------File already exists. skipping(Hash Match)");
+                                            continue;
+                                        }
+                                        fileHash.Add(srcHash, "");
+                                        // Another clash with the same target has stored its hash already.
+                                        fileHash[dstHash] = "";
+                                    }
+                                }
+
+                            }
+                            //rename logic here
+                            string newFilePath = "";
                         
-                        if (!useText)
-                        {
-                            // dupeFiles counts clashes per target path within this call. The first
-                            // clash on photo.jpg uses 1 and stores 2, and the next uses 2 and
-                            // stores 3. That gives photo (1).jpg and photo (2).jpg, or (1)
-                            // photo.jpg and (2) photo.jpg when prepending.
-                            int renNum = 1;
-                            //rename, and update the hash table
-                            if (dupeFiles.Contains(dstFile))
+                            if (!useText)
                             {
-                                renNum = (int)dupeFiles[dstFile];
-                                dupeFiles[dstFile] = renNum + 1;
-                            }
-                            else
-                            {
-                                dupeFiles[dstFile] = 2;
-                            }
-                            //rename, as according to the user options
-                            if (doPrepend)
-                            {
-                                newFilePath = dir + "\\(" + renNum + ") " + Path.GetFileName(dstFile);
-                            }
-                            else
-                            {
-                                newFilePath = dir + "\\" + Path.GetFileNameWithoutExtension(dstFile) + " (" + renNum + ")" +
-                                              Path.GetExtension(dstFile);
-                            }
-                        }
-                        //with text
-                        else if (useText)
-                        {
-                            // %dir% is replaced, case-insensitively, by the name of the source
-                            // file's immediate parent folder. With renText "%dir%" and Trip\a.jpg
-                            // the new name is a-Trip.jpg, or Trip-a.jpg when prepending.
-                            string tempRenameTxt = Regex.Replace(renameText, "%dir%", Directory.GetParent(Path.Combine(@"\\?",file)).Name, RegexOptions.IgnoreCase);
-                            if (doPrepend)
-                            {
-                                newFilePath = dir + "\\" + tempRenameTxt + "-" + Path.GetFileName(dstFile);
-                            }
-                            else
-                            {
-                                newFilePath = dir + "\\" + Path.GetFileNameWithoutExtension(dstFile) + "-" + tempRenameTxt +
-                                              Path.GetExtension(dstFile);
-                            }
-                            // The first use of a text-based name stores 1. A second a.jpg from
-                            // another folder named Trip then reads 1, stores 2 and becomes a-Trip
-                            // (1).jpg.
-                            int renNum = 1;
-                            if (dupeFiles.Contains(newFilePath))
-                            {
-                                renNum = (int)dupeFiles[newFilePath];
-                                dupeFiles[newFilePath] = renNum + 1;
-                                if (doPrepend)
+                                // dupeFiles counts clashes per target path within this call. The first
+                                // clash on photo.jpg uses 1 and stores 2, and the next uses 2 and
+                                // stores 3. That gives photo (1).jpg and photo (2).jpg, or (1)
+                                // photo.jpg and (2) photo.jpg when prepending.
+                                int renNum = 1;
+                                //rename, and update the hash table
+                                if (dupeFiles.Contains(dstFile))
                                 {
-                                    newFilePath = dir + "\\" + tempRenameTxt + " (" + renNum + ")-" + Path.GetFileName(dstFile);
+                                    renNum = (int)dupeFiles[dstFile];
+                                    dupeFiles[dstFile] = renNum + 1;
                                 }
                                 else
                                 {
-                                    newFilePath = dir + "\\" + Path.GetFileNameWithoutExtension(dstFile) + "-" + tempRenameTxt + " (" + renNum + ")" +
+                                    dupeFiles[dstFile] = 2;
+                                }
+                                //rename, as according to the user options
+                                if (doPrepend)
+                                {
+                                    newFilePath = Path.GetDirectoryName(dstFile) + "\\(" + renNum + ") " + Path.GetFileName(dstFile);
+                                }
+                                else
+                                {
+                                    newFilePath = Path.GetDirectoryName(dstFile) + "\\" + Path.GetFileNameWithoutExtension(dstFile) + " (" + renNum + ")" +
                                                   Path.GetExtension(dstFile);
                                 }
                             }
-                            else
+                            //with text
+                            else if (useText)
                             {
-                                dupeFiles[newFilePath] = 1; //only if we haven't used this file name before
+                                // %dir% is replaced, case-insensitively, by the name of the source
+                                // file's immediate parent folder. With renText "%dir%" and Trip\a.jpg
+                                // the new name is a-Trip.jpg, or Trip-a.jpg when prepending.
+                                string tempRenameTxt = Regex.Replace(renameText, "%dir%", Directory.GetParent(Path.Combine(@"\\?",file)).Name, RegexOptions.IgnoreCase);
+                                if (doPrepend)
+                                {
+                                    newFilePath = Path.GetDirectoryName(dstFile) + "\\" + tempRenameTxt + "-" + Path.GetFileName(dstFile);
+                                }
+                                else
+                                {
+                                    newFilePath = Path.GetDirectoryName(dstFile) + "\\" + Path.GetFileNameWithoutExtension(dstFile) + "-" + tempRenameTxt +
+                                                  Path.GetExtension(dstFile);
+                                }
+                                // The first use of a text-based name stores 1. A second a.jpg from
+                                // another folder named Trip then reads 1, stores 2 and becomes a-Trip
+                                // (1).jpg.
+                                int renNum = 1;
+                                if (dupeFiles.Contains(newFilePath))
+                                {
+                                    renNum = (int)dupeFiles[newFilePath];
+                                    dupeFiles[newFilePath] = renNum + 1;
+                                    if (doPrepend)
+                                    {
+                                        newFilePath = Path.GetDirectoryName(dstFile) + "\\" + tempRenameTxt + " (" + renNum + ")-" + Path.GetFileName(dstFile);
+                                    }
+                                    else
+                                    {
+                                        newFilePath = Path.GetDirectoryName(dstFile) + "\\" + Path.GetFileNameWithoutExtension(dstFile) + "-" + tempRenameTxt + " (" + renNum + ")" +
+                                                      Path.GetExtension(dstFile);
+                                    }
+                                }
+                                else
+                                {
+                                    dupeFiles[newFilePath] = 1; //only if we haven't used this file name before
+                                }
+                            }
+
+                            if (verbose)
+                                vsb.AppendLine("+++++++Dupe found - New file name:\t" + newFilePath);
+                            if (Properties.Settings.Default.logMoves)
+                                sb.Append("\tDuplicate found - renamed to: " + newFilePath + "\n");
+
+                            //rename the file
+                            try
+                            {
+                                // The new name is not checked against files already on disk. If it
+                                // exists, File.Move throws, the error is counted and the file stays in
+                                // its subfolder, which is then kept.
+                                File.Move(Path.Combine(@"\\?", file), Path.Combine(@"\\?", newFilePath));
+                                if (logUndo)
+                                    fileMoves.Add(file + "==>" + newFilePath);
+                                fileCount++;
+                                if (verbose)
+                                    vsb.AppendLine("*********File Move1:\t" + Path.Combine(@"\\?", file) + " ==> " + Path.Combine(@"\\?", newFilePath));
+                            }
+                            catch (Exception ex)
+                            {
+                                errorCount++;
+                                keepDirs.Add(subDir);
+                                if (Properties.Settings.Default.logErrors)
+                                    sbErr.Append("File " + file + " could not be moved - " + ex.Message + "\n");
+                                if (verbose)
+                                    vsb.AppendLine("File " + file + " could not be moved - " + ex.Message);
+                            }
+
+                        }
+                        else
+                        {
+                            //there was no duplicate, so just move the file to the base directory
+                            try
+                            {
+                                File.Move(Path.Combine(@"\\?", file), Path.Combine(@"\\?", dstFile));
+                                if (logUndo)
+                                    fileMoves.Add(file + "==>" + dstFile);
+                                fileCount++;
+                                if (verbose)
+                                    vsb.AppendLine("*********File Move2:\t" + Path.Combine(@"\\?", file) + " ==> " + Path.Combine(@"\\?", dstFile));
+                            }
+                            catch (Exception ex)
+                            {
+                                errorCount++;
+                                keepDirs.Add(subDir);
+                                if (Properties.Settings.Default.logErrors)
+                                    sbErr.Append("File " + file + " could not be moved - " + ex.Message + "\n");
+                                if (verbose)
+                                    vsb.AppendLine("File " + file + " could not be moved - " + ex.Message);
                             }
                         }
-
-                        if (verbose)
-                            vsb.AppendLine("+++++++Dupe found - New file name:\t" + newFilePath);
-                        if (Properties.Settings.Default.logMoves)
-                            sb.Append("\tDuplicate found - renamed to: " + newFilePath + "\n");
-
-                        //rename the file
-                        try
-                        {
-                            // The new name is not checked against files already on disk. If it
-                            // exists, File.Move throws, the error is counted and the file stays in
-                            // its subfolder.
-                            File.Move(Path.Combine(@"\\?", file), Path.Combine(@"\\?", newFilePath));
-                            if (logUndo)
-                                fileMoves.Add(file + "==>" + newFilePath);
-                            fileCount++;
-                            if (verbose)
-                                vsb.AppendLine("*********File Move1:\t" + Path.Combine(@"\\?", file) + " ==> " + Path.Combine(@"\\?", newFilePath));
-                        }
-                        catch (Exception ex)
-                        {
-                            errorCount++;
-                            if (Properties.Settings.Default.logErrors)
-                                sbErr.Append("File " + file + " could not be moved - " + ex.Message + "\n");
-                            if (verbose)
-                                vsb.AppendLine("File " + file + " could not be moved - " + ex.Message);
-                        }
-
                     }
-                    else
+
+                }
+
+                //time to delete all the subdirectories
+                if (Properties.Settings.Default.removeDirs)
+                {
+                    foreach (string subDir in subDirs)
                     {
-                        //there was no duplicate, so just move the file to the base directory
-                        try
-                        {
-                            File.Move(Path.Combine(@"\\?", file), Path.Combine(@"\\?", dstFile));
-                            if (logUndo)
-                                fileMoves.Add(file + "==>" + dstFile);
-                            fileCount++;
-                            if (verbose)
-                                vsb.AppendLine("*********File Move2:\t" + Path.Combine(@"\\?", file) + " ==> " + Path.Combine(@"\\?", dstFile));
-                        }
-                        catch (Exception ex)
-                        {
-                            errorCount++;
-                            if (Properties.Settings.Default.logErrors)
-                                sbErr.Append("File " + file + " could not be moved - " + ex.Message + "\n");
-                            if (verbose)
-                                vsb.AppendLine("File " + file + " could not be moved - " + ex.Message);
+                        // Skip removing directory just created for sorting, or one still holding a
+                        // file that could not be moved
+                        if (!skipDirs.Contains(subDir) && !keepDirs.Contains(subDir)) {
+                            if (Properties.Settings.Default.logMoves) {
+                                sb.Append("Deleting directory " + subDir + "\n");
+                            }
+                            if (verbose) {
+                                vsb.AppendLine("*Deleting directory:\t" + Path.Combine(@"\\?", subDir));
+                            }
+
+                            //does the user want to use the recycle bin
+                            try {
+                                // Folders removed with Directory.Delete are gone for good. Undo can
+                                // only bring back what went to the recycle bin.
+                                if (Properties.Settings.Default.useRecyleBin) {
+                                    FileSystem.DeleteDirectory(subDir, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+                                }
+                                else {
+                                    Directory.Delete(subDir, true);
+                                }
+                                // Recorded only after a successful delete, so undo never looks for a
+                                // folder that was not removed.
+                                if (logUndo) {
+                                    dirRemovals.Add(subDir);
+                                }
+                            }
+                            catch (Exception ex) {
+                                errorCount++;
+                                if (Properties.Settings.Default.logErrors) {
+                                    sbErr.Append("Could not delete directory " + subDir + " - " + ex.Message + "\n");
+                                }
+                                if (verbose)
+                                    vsb.Append("Could not delete directory " + subDir + " - " + ex.Message + "\n");
+                            }
                         }
                     }
                 }
 
-            }
-
-            //time to delete all the subdirectories
-            if (Properties.Settings.Default.removeDirs)
-            {
-                foreach (string subDir in subDirs)
-                {
-                    // Skip removing directory just created for sorting
-                    if (!skipDirs.Contains(subDir)) {
-                        if (Properties.Settings.Default.logMoves) {
-                            sb.Append("Deleting directory " + subDir + "\n");
-                        }
-                        if (verbose) {
-                            vsb.AppendLine("*Deleting directory:\t" + Path.Combine(@"\\?", subDir));
-                        }
-
-                        //does the user want to use the recycle bin
-                        try {
-                            // Folders removed with Directory.Delete are gone for good. Undo can
-                            // only bring back what went to the recycle bin.
-                            if (Properties.Settings.Default.useRecyleBin) {
-                                FileSystem.DeleteDirectory(subDir, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
-                            }
-                            else {
-                                Directory.Delete(subDir, true);
-                            }
-                            // Recorded only after a successful delete, so undo never looks for a
-                            // folder that was not removed.
-                            if (logUndo) {
-                                dirRemovals.Add(subDir);
-                            }
-                        }
-                        catch (Exception ex) {
-                            errorCount++;
-                            if (Properties.Settings.Default.logErrors) {
-                                sbErr.Append("Could not delete directory " + subDir + " - " + ex.Message + "\n");
-                            }
-                            if (verbose)
-                                vsb.Append("Could not delete directory " + subDir + " - " + ex.Message + "\n");
-                        }
-                    }
+                if (logUndo) {
+                    writeUndoLog();
                 }
-            }
+                writeLogs();
 
-            if (logUndo) {
-                writeUndoLog();
-            }
-            writeLogs();
+                lblStatus.Invoke(new flipTextDelegate(flipText));
 
-            lblStatus.Invoke(new flipTextDelegate(flipText));
-
-            dirCount--;
-            if (Properties.Settings.Default.autoExit)
-            {
-                if (dirCount == 0)
+                dirCount--;
+                if (Properties.Settings.Default.autoExit)
                 {
-                    this.Invoke(new doExitDelegate(doExit));
+                    if (dirCount == 0)
+                    {
+                        this.Invoke(new doExitDelegate(doExit));
+                    }
                 }
             }
         }
@@ -589,7 +604,7 @@ namespace Suction.cs
                     StreamWriter sw = new StreamWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location.ToString()) + "\\Suction_Log.txt", true);
                     // The moves log is written whenever either setting is on, and errors follow
                     // only when logErrors is set. Both go to Suction_Log.txt beside the
-                    // executable, appended.
+                    // executable, appended, and what was written is cleared from the builders.
                     if (Properties.Settings.Default.logMoves)
                     {
                         sw.Write(sb.ToString());
@@ -611,12 +626,16 @@ namespace Suction.cs
                     }
 
                     sw.Close();
+                    sb.Clear();
+                    sbErr.Clear();
+                    errorCount = 0;
 
                     if (verbose)
                     {
                         sw = new StreamWriter(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location.ToString()) + "\\Suction_Verbose_Log.txt", true);
                         sw.Write(vsb.ToString());
                         sw.Close();
+                        vsb.Clear();
                     }
 
                 }
@@ -643,12 +662,10 @@ namespace Suction.cs
             return hashStr.ToString();
         }
 
-        //gets the first 512 bytes of the file
+        //gets the bytes of the file
         private byte[] getFileBytes(string fileName)
         {
-            // The array is sized to the whole file but only the first 512 bytes, or fewer, are
-            // filled and the rest stay zero. The hash therefore depends on those bytes plus the
-            // file length: two 10 MB files that agree in their first 512 bytes hash the same.
+            // The whole file is read, so two files hash the same only when their contents match.
             try
             {
                 FileInfo fi = new FileInfo(fileName);
@@ -659,19 +676,9 @@ namespace Suction.cs
                     return (new byte[1]);
                 }
 
-                int readBytes;
-                if (fileSize < 512)
-                {
-                    readBytes = Convert.ToInt32(fileSize);
-                }
-                else
-                {
-                    readBytes = Convert.ToInt32(512);
-                }
-
                 FileStream tmpFile = File.Open(fileName, FileMode.Open);
                 byte[] fileBytes = new byte[Convert.ToInt32(fileSize)];
-                tmpFile.Read(fileBytes, 0, readBytes);
+                tmpFile.Read(fileBytes, 0, fileBytes.Length);
                 tmpFile.Close();
 
                 return (fileBytes);
@@ -726,28 +733,28 @@ namespace Suction.cs
                 skipDirs.Clear();
 
                 if (doSort) {
-                    // Cleared first so re-adding the same extensions does not throw. When sorting
-                    // is off, the old map is kept but not consulted.
+                    // Cleared first so extensions taken out of a list are dropped. When sorting is
+                    // off, the old map is kept but not consulted.
                     extSort.Clear();
 
                     string imageExts = Properties.Settings.Default.imagesExtList;
                     foreach (string el in imageExts.Split(new char[] { ',' })) {
-                        extSort.Add("." + el.Trim(), "Images");
+                        extSort["." + el.Trim()] = "Images";
                     }
 
                     string musicExts = Properties.Settings.Default.musicExtList;
                     foreach (string el in musicExts.Split(new char[] { ',' })) {
-                        extSort.Add("." + el.Trim(), "Music");
+                        extSort["." + el.Trim()] = "Music";
                     }
 
                     string movieExts = Properties.Settings.Default.moviesExtList;
                     foreach (string el in movieExts.Split(new char[] { ',' })) {
-                        extSort.Add("." + el.Trim(), "Movies");
+                        extSort["." + el.Trim()] = "Movies";
                     }
 
                     string miscExts = Properties.Settings.Default.miscExtList;
                     foreach (string el in miscExts.Split(new char[] { ',' })) {
-                        extSort.Add("." + el.Trim(), "Misc");
+                        extSort["." + el.Trim()] = "Misc";
                     }
                 }
 
