@@ -114,24 +114,24 @@ namespace Suction
             {
                 try
                 {
-                    RegistryKey foo = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell\Suction", true);
+                    RegistryKey regKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell\Suction", true);
                      // An existing entry is kept as it is. The command is written only when the
                      // key is absent.
-                     if (foo == null)
+                     if (regKey == null)
                      {
                          // The shell replaces %1 with the clicked folder and %* with all the
                          // arguments.
                          string cmd = "\"" + Assembly.GetExecutingAssembly().Location.ToString() + "\" \"%1\" \"%*\"";
-                         foo = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell", true);
-                         foo.CreateSubKey("Suction\\command").Close();
-                         RegistryKey shell = foo;
-                         foo = foo.OpenSubKey("Suction\\command", true);
+                         regKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell", true);
+                         regKey.CreateSubKey("Suction\\command").Close();
+                         RegistryKey shell = regKey;
+                         regKey = regKey.OpenSubKey("Suction\\command", true);
                          shell.Close();
                          // A null name sets the key's default value, which is the command the
                          // shell runs.
-                         foo.SetValue(null, cmd, Microsoft.Win32.RegistryValueKind.String);
+                         regKey.SetValue(null, cmd, Microsoft.Win32.RegistryValueKind.String);
                      }
-                     foo.Close();
+                     regKey.Close();
                 }
                 catch(Exception ex)
                 {
@@ -142,14 +142,14 @@ namespace Suction
             {
                 try
                 {
-                    RegistryKey foo = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell\Suction", true);
-                    if (foo != null)
+                    RegistryKey regKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell\Suction", true);
+                    if (regKey != null)
                     {
-                        foo.Close();
-                        foo = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell", true);
+                        regKey.Close();
+                        regKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"Directory\shell", true);
                         // Removes the Suction key together with its command subkey.
-                        foo.DeleteSubKeyTree("Suction");
-                        foo.Close();
+                        regKey.DeleteSubKeyTree("Suction");
+                        regKey.Close();
                     }
                 }
                 catch (Exception ex)
