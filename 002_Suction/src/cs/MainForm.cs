@@ -653,11 +653,11 @@ namespace Suction.cs
         {
             // Lowercase hex with two digits per byte, so every hash is a 32-character string.
             MD5 md5hash = new MD5CryptoServiceProvider();
-            byte[] test = md5hash.ComputeHash(data);
+            byte[] hashBytes = md5hash.ComputeHash(data);
             StringBuilder hashStr = new StringBuilder();
-            for (int i = 0; i < test.Length; i++)
+            for (int i = 0; i < hashBytes.Length; i++)
             {
-                hashStr.Append(test[i].ToString("x2"));
+                hashStr.Append(hashBytes[i].ToString("x2"));
             }
             return hashStr.ToString();
         }
