@@ -856,8 +856,8 @@ namespace Suction.cs
             {
                 Properties.Settings.Default.lastUpdateCheck = System.DateTime.Now;
                 Properties.Settings.Default.Save();
-                UpdateClient mup = new UpdateClient();
-                mup.checkForUpdates();
+                UpdateClient updateClient = new UpdateClient();
+                updateClient.checkForUpdates();
             }
         }
         #endregion
