@@ -800,10 +800,9 @@ namespace Suction.cs
                 foreach (string moves in fileMoves)
                 {
 
-                    string[] tmpArr = new string[2];
                     // '>' cannot occur in a Windows path, so the first "==>" always separates
                     // source from destination.
-                    tmpArr = moves.Split(new string[] { "==>" }, StringSplitOptions.None);
+                    string[] tmpArr = moves.Split(new string[] { "==>" }, StringSplitOptions.None);
                     xw.WriteStartElement("filemove");
                     xw.WriteElementString("source", tmpArr[0]);
                     xw.WriteElementString("destination", tmpArr[1]);
