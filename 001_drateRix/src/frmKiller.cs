@@ -89,14 +89,12 @@ namespace drateRix
                 }
             }
 
-            {
-                // The status is shown even when nothing was killed, for example "Killed 0
-                // processes."
-                strPlural = " processes.";
-                if (iProcCount == 1) strPlural = " process.";
-                strStatus = "Killed " + iProcCount.ToString() + strPlural;
-                SetStatusLabel();
-            }
+            // The status is shown even when nothing was killed, for example "Killed 0
+            // processes."
+            strPlural = " processes.";
+            if (iProcCount == 1) strPlural = " process.";
+            strStatus = "Killed " + iProcCount.ToString() + strPlural;
+            SetStatusLabel();
         }
 
         /// <summary>
