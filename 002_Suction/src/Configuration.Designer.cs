@@ -42,7 +42,7 @@ namespace Suction
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.lblDescription = new System.Windows.Forms.Label();
             this.txtMisc = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblMisc = new System.Windows.Forms.Label();
             this.txtImages = new System.Windows.Forms.TextBox();
             this.lblImages = new System.Windows.Forms.Label();
             this.txtMovies = new System.Windows.Forms.TextBox();
@@ -317,7 +317,7 @@ namespace Suction
             this.tabPage3.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage3.Controls.Add(this.lblDescription);
             this.tabPage3.Controls.Add(this.txtMisc);
-            this.tabPage3.Controls.Add(this.label1);
+            this.tabPage3.Controls.Add(this.lblMisc);
             this.tabPage3.Controls.Add(this.txtImages);
             this.tabPage3.Controls.Add(this.lblImages);
             this.tabPage3.Controls.Add(this.txtMovies);
@@ -349,14 +349,14 @@ namespace Suction
             this.txtMisc.Size = new System.Drawing.Size(191, 20);
             this.txtMisc.TabIndex = 35;
             // 
-            // label1
+            // lblMisc
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(8, 169);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(29, 13);
-            this.label1.TabIndex = 34;
-            this.label1.Text = "Misc";
+            this.lblMisc.AutoSize = true;
+            this.lblMisc.Location = new System.Drawing.Point(8, 169);
+            this.lblMisc.Name = "lblMisc";
+            this.lblMisc.Size = new System.Drawing.Size(29, 13);
+            this.lblMisc.TabIndex = 34;
+            this.lblMisc.Text = "Misc";
             // 
             // txtImages
             // 
@@ -497,7 +497,7 @@ namespace Suction
         private System.Windows.Forms.CheckBox chkEnableSort;
         private System.Windows.Forms.Label lblMusic;
         private System.Windows.Forms.TextBox txtMisc;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblMisc;
         private System.Windows.Forms.TextBox txtImages;
         private System.Windows.Forms.Label lblImages;
         private System.Windows.Forms.TextBox txtMovies;
